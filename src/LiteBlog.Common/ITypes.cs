@@ -89,7 +89,7 @@ namespace LiteBlog.Common {
 
     public interface ISettingsData {
         Settings Load();
-        void Save(Settings app);
+        void Save(Settings settings);
     }
 
     public interface IStatData {
